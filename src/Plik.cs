@@ -37,7 +37,7 @@ namespace monitoruj
             id = Guid.NewGuid().ToString("N");
             data = DateTime.Now;
             zrodlo = lokalizacjaZrodla;
-            kopia = folderDocelowy + "\\" + data.ToString("yyyyMMddHHmmss") + "-" + id + "-" +nazwa+rozszerzenie;
+            kopia = Path.Combine(folderDocelowy, data.ToString("yyyyMMddHHmmss") + "-" + id + "-" +nazwa+rozszerzenie);
             nazwy.Add(nazwa);
             ids.Add(id);
             rozszerzenia.Add(rozszerzenie);
@@ -87,7 +87,7 @@ namespace monitoruj
             plik = Plik.daj(a);
             string id = plik.dajId();
             // konstruowanie nazw
-            string nazwaUsunieciaStart = folderDocelowy + "\\";
+            string nazwaUsunieciaStart = folderDocelowy + Path.DirectorySeparatorChar;
             // petla po wszystkich plikach z folderu docelowego
             // w petli, jesli nazwa pliku zawiera id -> usuwa ten plik
             foreach (string nazwaPliku in Directory.GetFiles(folderDocelowy, "*.txt").Select(Path.GetFileName))
@@ -135,7 +135,7 @@ namespace monitoruj
         public string dajPelnaLokalizacje(string folderDocelowy)
         {
             string temp;
-            temp = folderDocelowy + "\\" + dajSciezke();
+            temp = Path.Combine(folderDocelowy, dajSciezke());
             return temp;
         }
         //przeciążenie, otrzymać pełną ścieżkę na podstawie czasu jaki przyjmuje parametr metody
@@ -149,7 +149,7 @@ namespace monitoruj
         public string dajPelnaLokalizacje(string folderDocelowy, string czas)
         {
             string temp;
-            temp = folderDocelowy +"\\"+ dajSciezke(czas);
+            temp = Path.Combine(folderDocelowy, dajSciezke(czas));
             return temp;
         }
         public string dajNazwe()

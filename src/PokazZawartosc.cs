@@ -96,7 +96,7 @@ namespace monitoruj
                 string staradata = sciezki[i].Substring(0, 14 );//stara data
                 string path = sciezki[i];   //dostęp do starej ścieżki
                 path = path.Replace(staradata, daaty);
-                string nowasciezka = folderDocelowy + "\\" + path;
+                string nowasciezka = Path.Combine(folderDocelowy, path);
                 noweSciezki.Add(nowasciezka);
             }   //ŚCIEŻKI POSORTOWANE WZGLĘDEM DATY
         }

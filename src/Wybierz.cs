@@ -10,6 +10,7 @@ namespace monitoruj
         public static void wybierzPlik()
         {
             OpenFileDialog okno = new OpenFileDialog();
+            ostatnioDodany = null;
             if (okno.ShowDialog() == DialogResult.OK)
             {
                 ostatnioDodany = okno.FileName;

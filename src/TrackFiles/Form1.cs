@@ -13,7 +13,7 @@ namespace monitoruj
         #region Zmienne i listy
         Plik nowy;
         int interwal;
-        public static int wybor;
+        public static int wybor = -1;
         public int poczatkowaSzerokosc;
         #endregion
         #region Konstruktor
@@ -355,6 +355,7 @@ namespace monitoruj
                 {
                     TrybDevelopera.dopiszDologu("File \"" + nowy.dajNazwe() + "\" file has been added to tracked.");
                 }
+                zapiszUst_btn.Enabled = true;
             }
             else
             {
