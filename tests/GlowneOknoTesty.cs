@@ -195,6 +195,17 @@ namespace monitoruj
             Directory.Delete(folder);
             Assert.Equal(new[] { "Missing destiny folder!" }, Dialogi.odpowiadaj(tyknij));
             Assert.False(zegar.Enabled);
+
+            // pliki od 2 GB: różnica w kawałku za granicą 2 GB
+            string duzy1 = Path.Combine(katalog, "duzy1.txt"), duzy2 = Path.Combine(katalog, "duzy2.txt");
+            foreach (string d in new[] { duzy1, duzy2 })
+                using (FileStream fs = File.Create(d))
+                {
+                    fs.SetLength((1L << 31) + 1);
+                    fs.Position = 1L << 31;
+                    fs.WriteByte(d == duzy1 ? (byte)0 : (byte)1);
+                }
+            Assert.False(OperacjeNaPlikach.porownajCzyTakieSame(duzy1, duzy2));
         }
 
         [Fact]

@@ -39,7 +39,7 @@ namespace monitoruj
             fileLength = l1.Length;
 
             Parallel.For(0, (fileLength + (1024L * 1024L * 16L) - 1) / (1024L * 1024L * 16L), delegate (long x) {
-                int offset = (int)x * 16777216;
+                long offset = x * 16777216;
                 if (offset >= fileLength) return;
                 using (FileStream fs1 = File.OpenRead(plik1))
                 using (FileStream fs2 = File.OpenRead(plik2))
