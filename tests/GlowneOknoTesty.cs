@@ -201,7 +201,6 @@ namespace monitoruj
             foreach (string d in new[] { duzy1, duzy2 })
                 using (FileStream fs = File.Create(d))
                 {
-                    fs.SetLength((1L << 31) + 1);
                     fs.Position = 1L << 31;
                     fs.WriteByte(d == duzy1 ? (byte)0 : (byte)1);
                 }
