@@ -60,8 +60,8 @@ namespace monitoruj
             minL.Text = najstarszaD.ToString("dd.MM.yyyy HH:mm:ss");
             maxL.Text = najnowszaD.ToString("dd.MM.yyyy HH:mm:ss");
 
-            kopiaR.MouseWheel += new MouseEventHandler(MouseWheel);
-            zrodloR.MouseWheel += new MouseEventHandler(MouseWheel);
+            kopiaR.MouseWheel += new MouseEventHandler(Scintilla_MouseWheel);
+            zrodloR.MouseWheel += new MouseEventHandler(Scintilla_MouseWheel);
         }
 
         void dajNoweSciezki(string folderDocelowy, string id)
@@ -92,10 +92,10 @@ namespace monitoruj
             for (int i = 0; i < licznik; i++)
             {
                 //musimy odnowić wszysttkieScieżki-już posortowane wzgledem sortowanej listy DATY
-                string daaty = datyString[i]; //nowa data
+                string nowaData = datyString[i]; //nowa data
                 string staradata = sciezki[i].Substring(0, 14 );//stara data
                 string path = sciezki[i];   //dostęp do starej ścieżki
-                path = path.Replace(staradata, daaty);
+                path = path.Replace(staradata, nowaData);
                 string nowasciezka = Path.Combine(folderDocelowy, path);
                 noweSciezki.Add(nowasciezka);
             }   //ŚCIEŻKI POSORTOWANE WZGLĘDEM DATY
@@ -169,7 +169,7 @@ namespace monitoruj
                 synchronicznePrzewijanie = false;
             else synchronicznePrzewijanie = true;
         }
-        void MouseWheel(object sender, MouseEventArgs e)
+        void Scintilla_MouseWheel(object sender, MouseEventArgs e)
         {
             if (synchronicznePrzewijanie)
             {

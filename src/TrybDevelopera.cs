@@ -48,13 +48,13 @@ namespace monitoruj
             {
                 string[] wyglad = { "File name:", "exntension:", "File's id:", "source of file:", "source of copy:", "last moddified:" };
                 int pLewy = kontrolka.Left;
-                int pWysokosc = kontrolka.Width;
+                int pSzerokosc = kontrolka.Width;
                 int pGora = kontrolka.Top;
                 int pTMP = pGora;
                 for (int i = 0; i < wyglad.Length; i++)
                 {
                     System.Windows.Forms.Label e = new System.Windows.Forms.Label();
-                    e.Left = pLewy + pWysokosc + 30;
+                    e.Left = pLewy + pSzerokosc + 30;
                     e.Top = pGora;
                     e.AutoSize = true;
                     e.Text = wyglad[i];
@@ -64,7 +64,7 @@ namespace monitoruj
                 pGora = pTMP;
                 for (int i = 0; i < wyglad.Length; i++)
                 {
-                    Label lbl = new Label { Left = pLewy + pWysokosc + 130, Top = pGora, AutoSize = true };
+                    Label lbl = new Label { Left = pLewy + pSzerokosc + 130, Top = pGora, AutoSize = true };
                     lbl.Name = "" + lbl + i;
                     lbl.Text = "";
                     forma.Controls.Add(lbl);
@@ -81,9 +81,9 @@ namespace monitoruj
             {
                 int pLewy = kontrolka.Left;
                 int pGora = kontrolka.Top;
-                int pWysokosc = kontrolka.Width;
+                int pSzerokosc = kontrolka.Width;
                 int margines = 30;
-                int Left = pLewy + pWysokosc + margines;
+                int Left = pLewy + pSzerokosc + margines;
                 RichTextBox rt = new RichTextBox { Left = Left, Top = pGora, Height = 160, Width = 280 };
                 forma.Controls.Add(rt);
                 log = rt;

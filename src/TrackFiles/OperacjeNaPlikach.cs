@@ -138,8 +138,8 @@ namespace monitoruj
             listaDat.Sort();    //sortuje
             if (i != 0)
             {
-                DateTime najnowszaData = listaDat[0];
-                string rtn = najnowszaData.ToString("yyyyMMddHHmmss");                       //zwraca pierwszy element wektora (najstarsza data)
+                DateTime najstarszaData = listaDat[0];
+                string rtn = najstarszaData.ToString("yyyyMMddHHmmss");                       //zwraca pierwszy element wektora (najstarsza data)
                 return rtn;
             }
             else return "blad";
