@@ -83,8 +83,7 @@ namespace monitoruj
         //usuwa wszystkie kopie
         public static void usunKopie(int a, string folderDocelowy)
         {
-            Plik plik = new Plik();
-            plik = Plik.daj(a);
+            Plik plik = Plik.daj(a);
             string id = plik.dajId();
             // konstruowanie nazw
             string nazwaUsunieciaStart = folderDocelowy + Path.DirectorySeparatorChar;
@@ -128,29 +127,21 @@ namespace monitoruj
         }
         public string dajSciezke()
         {
-            string temporary;
-            temporary = data.ToString("yyyyMMddHHmmss") + "-" + id + "-" + nazwa + rozszerzenie;
-            return temporary;
+            return data.ToString("yyyyMMddHHmmss") + "-" + id + "-" + nazwa + rozszerzenie;
         }
         public string dajPelnaLokalizacje(string folderDocelowy)
         {
-            string temp;
-            temp = Path.Combine(folderDocelowy, dajSciezke());
-            return temp;
+            return Path.Combine(folderDocelowy, dajSciezke());
         }
         //przeciążenie, otrzymać pełną ścieżkę na podstawie czasu jaki przyjmuje parametr metody
 
         public string dajSciezke(string czas) // możliwe formaty: http://msdn.microsoft.com/en-us/library/8kb3ddd4%28v=vs.110%29.aspx
         {
-            string temporary;
-            temporary = data.ToString(czas)+ "-" + id + "-" + nazwa + rozszerzenie;
-            return temporary;
+            return data.ToString(czas)+ "-" + id + "-" + nazwa + rozszerzenie;
         }
         public string dajPelnaLokalizacje(string folderDocelowy, string czas)
         {
-            string temp;
-            temp = Path.Combine(folderDocelowy, dajSciezke(czas));
-            return temp;
+            return Path.Combine(folderDocelowy, dajSciezke(czas));
         }
         public string dajNazwe()
         {

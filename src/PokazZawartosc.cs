@@ -34,8 +34,7 @@ namespace monitoruj
             zrodloL.Text = "Destiny:";
             int pozycja = GlowneOkno.wybor;
             string folderDocelowy = Wybierz.folderDocelowy;
-            Plik plik = new Plik();
-            plik = Plik.daj(pozycja);
+            Plik plik = Plik.daj(pozycja);
             this.Text = "Content of file named: \"" + plik.dajNazwe() + "\"";
             string zrodlo = plik.dajZrodlo();
             string kopiaZpliku = plik.dajKopie();
@@ -45,11 +44,10 @@ namespace monitoruj
             trackBar1.Maximum = ilKopii - 1;
             iloscL.Text = (trackBar1.Value + 1).ToString() + "/" + ilKopii.ToString();
 
-            string nowezr = OperacjeNaPlikach.dajNajnowszaDate(Wybierz.folderDocelowy, id);
-            string sciezektmp = plik.dajPelnaLokalizacje(Wybierz.folderDocelowy, nowezr);
+            string najnowsza = OperacjeNaPlikach.dajNajnowszaDate(Wybierz.folderDocelowy, id);
+            string sciezektmp = plik.dajPelnaLokalizacje(Wybierz.folderDocelowy, najnowsza);
 
             string najstarsza = OperacjeNaPlikach.dajNajstarszaDate(Wybierz.folderDocelowy, id);
-            string najnowsza = nowezr;
             StreamReader czytajzr = new StreamReader(sciezektmp);
             zrodloR.Text = czytajzr.ReadToEnd();
             StreamReader czytajco = new StreamReader(kopiaZpliku);
@@ -115,10 +113,7 @@ namespace monitoruj
         private void trackBar1_Scroll(object sender, EventArgs e)
         {
             Point pos = tableLayoutPanel1.PointToClient(Control.MousePosition);
-            
-            int x = pos.X;
-            int y = pos.Y;
-            toolTip1.Show(czasPliku, this, x, y, 1000);
+            toolTip1.Show(czasPliku, this, pos.X, pos.Y, 1000);
         }
 
         //włącza tryb numerów
@@ -143,22 +138,16 @@ namespace monitoruj
         {
             if (synchronicznePrzewijanie)
             {
-                int a = e.OldValue;
-                int b = e.NewValue;
-                int c = b - a;
                 // move right text to match
-                kopiaR.Scrolling.ScrollBy(c, 0);
+                kopiaR.Scrolling.ScrollBy(e.NewValue - e.OldValue, 0);
             }
         }
         private void kopiaR_Scroll_1(object sender, ScrollEventArgs e)
         {
             if (synchronicznePrzewijanie)
             {
-                int a = e.OldValue;
-                int b = e.NewValue;
-                int c = b - a;
                 // Move left text to match
-                zrodloR.Scrolling.ScrollBy(c, 0);
+                zrodloR.Scrolling.ScrollBy(e.NewValue - e.OldValue, 0);
             }
         }
         //checkbox

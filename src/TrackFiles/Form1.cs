@@ -173,10 +173,9 @@ namespace monitoruj
                 TrybDevelopera.dopiszDologu("Because of missing destiny folder,  stopping observations.", Color.Red);
                 return;
             }       
-            Plik plik = new Plik();
             for (int i = 0; i < ile; i++)
             {
-                plik = Plik.daj(i);
+                Plik plik = Plik.daj(i);
                 zrodlo = plik.dajZrodlo();
                 kopia = plik.dajKopie();
                 if (!System.IO.File.Exists(kopia))
@@ -243,8 +242,7 @@ namespace monitoruj
             {
                 if (TrybDevelopera.developerActivted)
                 {
-                    Plik plik = new Plik();
-                    plik = Plik.daj(wybor);
+                    Plik plik = Plik.daj(wybor);
 
                     List<Label> listaEtykiet = TrybDevelopera.dajListe();
                     List<string> listaWartosci = Plik.dajWszystkoNaTematPliku(plik);
@@ -262,8 +260,7 @@ namespace monitoruj
            
             if (wybor != -1)
             {
-                Plik plik = new Plik();
-                plik = Plik.daj(wybor);
+                Plik plik = Plik.daj(wybor);
                 string nazwa = plik.dajNazwe();
                 DialogResult result_usun = System.Windows.Forms.MessageBox.Show("Are you sure you would like to stop track this file \"" + nazwa + "\"?", "Warning", MessageBoxButtons.YesNo, MessageBoxIcon.Exclamation);
                 if (result_usun == System.Windows.Forms.DialogResult.Yes)

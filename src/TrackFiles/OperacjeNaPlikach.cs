@@ -14,8 +14,7 @@ namespace monitoruj
 
         public static string dajNazwePliku(string lokalizacja_pliku)
         {
-            string nazwa = Path.GetFileName(lokalizacja_pliku);
-            return nazwa;
+            return Path.GetFileName(lokalizacja_pliku);
 
         }
 
@@ -106,8 +105,7 @@ namespace monitoruj
             if (i != 0)
             {
                 DateTime najnowszaData = listaDat[i - 1];
-                string rtn=najnowszaData.ToString("yyyyMMddHHmmss");                       //zwraca ostatni element wektora (najnowsza data)
-               return rtn;
+                return najnowszaData.ToString("yyyyMMddHHmmss");                       //zwraca ostatni element wektora (najnowsza data)
             }
             else return "blad";
         }
@@ -139,8 +137,7 @@ namespace monitoruj
             if (i != 0)
             {
                 DateTime najstarszaData = listaDat[0];
-                string rtn = najstarszaData.ToString("yyyyMMddHHmmss");                       //zwraca pierwszy element wektora (najstarsza data)
-                return rtn;
+                return najstarszaData.ToString("yyyyMMddHHmmss");                       //zwraca pierwszy element wektora (najstarsza data)
             }
             else return "blad";
 
