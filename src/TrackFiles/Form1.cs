@@ -368,6 +368,6 @@ namespace monitoruj
         {
             MessageBox.Show("Alex Sample- computer science student.");
         }
+        #endregion
     }
 }
-#endregion
